@@ -10,8 +10,6 @@ namespace DOSBOXBATLauncher
     {
         static void Main(string[] args)
         {
-            var CurrentPath = System.Environment.CurrentDirectory;
-
             String BatPath = System.Environment.CurrentDirectory + "\\DOSBOX.BAT";
 
             // The batch file is looked up in the current directory, not the executable's folder.
